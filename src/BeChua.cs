@@ -1,0 +1,312 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Owns the 5-wide, 9-high grid of cells. It creates pieces in them, clears connected paths, drops
+/// the remaining pieces and scores the result.
+/// </summary>
+public class BeChua : MonoBehaviour {
+    public static int CHIEU_CAO = 9;
+    public static int CHIEU_RONG = 5;
+    public static int DO_RONG = 74;
+    public GameObject prefOchua;
+    public GameObject prefOngNuoc;
+    public UIGrid beChua;
+    /// <summary>
+    /// Indexed [row][column]. Row 0 is the top, since pieces fall toward higher row numbers and
+    /// isGameOver checks row 0. The list is static, so every BeChua shares it, and Start rebuilds
+    /// it.
+    /// </summary>
+    public static List<List<OChua>> listOchua;
+    public Game _game;
+
+    void Awake()
+    {
+    }
+    // Use this for initialization
+    void Start()
+    {
+        // Set before the cells are created so the grid lays them out CHIEU_RONG per line, in the
+        // same order as listOchua's rows.
+        beChua.maxPerLine = CHIEU_RONG;
+        taoCacOChua();
+    }
+    public void xoaHetCacOng()
+    {
+        for (int iRow = 0; iRow < CHIEU_CAO; iRow++)
+        {
+            for (int iRow1 = 0; iRow1 < CHIEU_RONG; iRow1++)
+            {
+                listOchua[iRow][iRow1].xoaOng(false);
+            }
+        }
+    }
+    void taoCacOChua()
+    {
+        listOchua = new List<List<OChua>>();
+        OChua newObj1;
+        for (int iRow = 0; iRow < CHIEU_CAO; iRow++)
+        {
+            List<OChua> listRow = new List<OChua>();
+            for (int iRow1 = 0; iRow1 < CHIEU_RONG; iRow1++)
+            {
+
+                newObj1 = NGUITools.AddChild(this.gameObject, prefOchua).GetComponent<OChua>();
+                newObj1._game = _game;
+                newObj1.name = "ochua  " + iRow + "-" + iRow1;
+                newObj1.setXY(iRow1, iRow);
+                beChua.AddChild(newObj1.gameObject.transform);
+                listRow.Add(newObj1);
+            }
+            listOchua.Add(listRow);
+        }
+    }
+    Ong taoOngBatKy(int _x, int _y, bool isPha)
+    {
+        // Random.Range with int bounds excludes the maximum, so the +1 lets type RANDOM_ONG_CHU_2L
+        // appear. A direction of -1 makes the piece pick its own.
+        int iran = UnityEngine.Random.Range(1, HangSo.RANDOM_ONG_CHU_2L + 1);
+        return taoOng(_x, _y, iran, -1, 0, isPha);
+        
+    }
+    public Ong taoOng(ThongTinOngNuoc ttOng)
+    {
+        // Only PhaiAn == 1 sets isPha; every other value clears it.
+        return taoOng(ttOng.X, ttOng.Y, ttOng.LoaiOng, ttOng.Huong, ttOng.DacTinh, ttOng.PhaiAn == 1 ? true : false);
+    }
+    public Ong taoOng(int _x, int _y, int _loaiOng, int _huong, int dacTinh = 0, bool isPha = false)
+    {
+        OChua o = listOchua[_y][_x];
+        Ong ong_nuoc;
+        ong_nuoc = NGUITools.AddChild(o.gameObject, prefOngNuoc).GetComponent<Ong>();
+        LoaiOng new_Loai_Ong;
+
+        // Types outside 1..6, including 0, fall back to the same class as type 1.
+        switch (_loaiOng)
+        {
+            case 1:
+                new_Loai_Ong = new LoaiOngThang(isPha);
+                break;
+            case 2:
+                new_Loai_Ong = new LoaiOngL(isPha);
+                break;
+            case 3:
+                new_Loai_Ong = new LoaiOngT(isPha);
+                break;
+            case 5:
+                new_Loai_Ong = new LoaiOngChuThapKhongThong(isPha);
+                break;
+            case 4:
+                new_Loai_Ong = new LoaiOngChuThapThong(isPha);
+                break;
+            case 6:
+                new_Loai_Ong = new LoaiOng2L(isPha);
+                break;
+            default:
+                new_Loai_Ong = new LoaiOngThang(isPha);
+                break;
+        }
+        new_Loai_Ong.IsPha = isPha;
+        if (_huong == -1)
+        {
+            new_Loai_Ong.setRandomHuong();
+        }
+        else
+        {
+            new_Loai_Ong.Huong_Ong = _huong;
+        }
+        new_Loai_Ong.Dac_tinh = dacTinh;
+
+        ong_nuoc.Loai_ong_nuoc = new_Loai_Ong;
+
+        o.Ong_nuoc = ong_nuoc;
+        return ong_nuoc;
+    }
+    public KetQuaKiemTra kiemTraBeNuoc(List<Ong> listcanPha)
+    {
+        int nPhaXot=0;
+        int nSao = 0;
+        int nongthong = 0;
+        List<List<OChua>> ongThong = TimDuongOng.Tim(listOchua);
+
+        string strong = string.Empty;
+        int nongdc = 0;
+        for (int iong = 0; iong < ongThong.Count; iong++)
+        {
+            nongdc += ongThong[iong].Count;
+            strong=string.Empty;
+            for (int i2 = 0; i2 < ongThong[iong].Count; i2++)
+            {
+                strong += ongThong[iong][i2].toaDo()+",";
+                for (int i3 = 0; i3 < listcanPha.Count; i3++)
+                {
+                    // Null entries in listcanPha are skipped, and An_haiLan pieces are not counted
+                    // here.
+                    if ((listcanPha[i3] != null) && (listcanPha[i3].X == ongThong[iong][i2].X) && (listcanPha[i3].Y == ongThong[iong][i2].Y) && (!ongThong[iong][i2].Ong_nuoc.Loai_ong_nuoc.An_haiLan))
+                    {
+                        nPhaXot++;
+                    }
+                }
+            }
+            Debug.Log(strong);
+        }
+        // Both snapshots are taken before the paths are removed, so strMapOng records the board as
+        // it stood. strong holds only the last path's coordinates by this point.
+        if (ongThong.Count > 0)
+        {
+            _game.strOngThong = strong;
+            _game.strMapOng = inCacOngTrongMap();
+        }
+        // Clearing must come after the counting above, which reads Ong_nuoc on path cells. It must
+        // also come before capNhatBe, so pieces can fall into the freed cells.
+        xoaCacOngThong(ongThong);
+        if(ongThong.Count>0)
+            nongthong=capNhatBe();
+        // Stars are awarded only when at least one path cleared and listcanPha is not empty;
+        // otherwise the result carries 0. Example: two listcanPha pieces both counted on cleared
+        // paths give 1 star. If three pieces remain after the drop and none has IsPha, that makes
+        // 2. An empty board adds the third.
+        if ((ongThong.Count > 0) && (listcanPha.Count > 0))
+        {
+            int nPhaPhaiAn = 0;
+            //lay cac o can phai xoa, neu = duong ong thi sao++
+            nPhaPhaiAn = listcanPha.Count;
+            if (nPhaXot == nPhaPhaiAn)
+            {
+                nSao++;
+            }
+            nPhaXot = 0;
+            int n0kconxot = 0;//bien dem so o khong con bi chua
+            //sao=3, neu kong chua dong nuoc pha dc
+            for (int iH = 0; iH < CHIEU_CAO; iH++)
+            {
+                for (int iR = 0; iR < CHIEU_RONG; iR++)
+                {
+                    if (!listOchua[iH][iR].isTrong())
+                    {
+                        n0kconxot++;
+                        if (listOchua[iH][iR].Ong_nuoc.Loai_ong_nuoc.IsPha)
+                            nPhaXot++;
+                    }
+                }
+            }
+            if (nPhaXot == 0)
+            {
+                nSao++;
+            }
+            if (n0kconxot == 0)
+            {
+                nSao++;
+            }
+            Debug.Log("sao = " + nSao);
+        }
+        return new KetQuaKiemTra(nongdc,nSao, nongthong);
+    }
+    
+    /// <summary>
+    /// The game ends as soon as any cell in the top row holds a piece.
+    /// </summary>
+    public bool isGameOver(){
+        for (int iRow = 0; iRow < CHIEU_RONG; iRow++)
+        {
+            if (!listOchua[0][iRow].isTrong())
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+    private int capNhatBe()
+    {
+        int nRow = 0;
+        int nOngThongBetRat = 0;
+        // Starts one row above the bottom because the bottom row cannot fall. It goes upward so
+        // each piece drops onto cells already settled below it.
+        for (int iRow = CHIEU_CAO - 2; iRow >= 0; iRow--)//bat dau tu hang 2 tu duoi len
+        {
+            for (int iRow1 = 0; iRow1 < CHIEU_RONG; iRow1++)
+            {
+                // Pieces with Khong_roi stay in place and act as a floor for those above.
+                if ((!listOchua[iRow][iRow1].isTrong()) && (!listOchua[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Khong_roi))
+                {
+                    nRow = soHangChuyen(iRow1, iRow);//tim so hang can chuyen
+                    if (nRow > 0)
+                    {
+                        if (nRow > nOngThongBetRat)
+                        {
+                            nOngThongBetRat = nRow;
+                        }
+                        //chuyen cac ong nuoc can chuyen
+                        listOchua[iRow + nRow][iRow1].themOngDichuyen(listOchua[iRow][iRow1].Ong_nuoc, nRow/2);
+
+                        listOchua[iRow][iRow1].Ong_nuoc = null;
+                    }
+                }
+            }
+        }
+        // Returns the longest drop of this pass, or 0 when nothing moved.
+        return nOngThongBetRat;
+    }
+
+    /// <summary>
+    /// Counts the empty cells directly below (_x, _y). Example: with rows 6 and 7 empty and row 8
+    /// filled, _y = 5 returns 2. The grid's bottom edge also ends the count.
+    /// </summary>
+    int soHangChuyen(int _x, int _y)
+    {
+        int nRow = 1;
+        while ((_y +nRow< CHIEU_CAO) && (listOchua[_y+nRow][_x].isTrong()))
+        {
+            nRow++;
+        }
+        nRow--;
+        return nRow;
+    }
+    void xoaCacOngThong(List<List<OChua>> ongThong){
+                for (int iRow = 0; iRow < ongThong.Count; iRow++)
+                {
+                    for (int iRow1 = 0; iRow1 < ongThong[iRow].Count; iRow1++)
+                    {
+                        if (!ongThong[iRow][iRow1].isTrong())
+                        {
+                            // An_haiLan pieces are not removed here; phaLopBam runs instead. A
+                            // Dac_tinh of POS_2 is reset to 0, while GR_4 keeps its value and also
+                            // calls doiOng.
+                            if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.An_haiLan)
+                            {
+                                ongThong[iRow][iRow1].Ong_nuoc.phaLopBam();
+                                if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == HangSo.POS_2)
+                                {
+                                    ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh = 0;
+                                    ongThong[iRow][iRow1].Ong_nuoc.xoaCongDung();
+                                }
+                                if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == HangSo.GR_4)
+                                {
+                                    ongThong[iRow][iRow1].Ong_nuoc.xoaCongDung();
+                                    ongThong[iRow][iRow1].Ong_nuoc.doiOng();
+                                }
+                            }
+                            else
+                            {
+                                //apply anim giai phong
+                                ongThong[iRow][iRow1].xoaOng(true);
+                            }
+                        }
+                    }
+                }
+    }
+
+    public string inCacOngTrongMap()
+    {
+        String strMap = string.Empty;
+        for (int i = 0; i < CHIEU_CAO; i++){
+				for (int i1 = 0; i1 < CHIEU_RONG; i1++){
+                if (!listOchua[i][i1].isTrong())
+                {
+                    strMap+="(" + listOchua[i][i1].X + "," + listOchua[i][i1].Y + "," + listOchua[i][i1].Ong_nuoc.Loai_ong_nuoc.Loai_ong_nuoc + "," + listOchua[i][i1].Ong_nuoc.Loai_ong_nuoc.Huong_Ong + ") ";
+                }
+            }
+        }
+        return strMap;
+    }
+}

@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Represents the native ad type.
+    /// </summary>
+    public enum NativeAdType
+    {
+        /// <summary>
+        /// Custom Template.
+        /// </summary>
+        CustomTemplate
+    }
+}

@@ -1,0 +1,9 @@
+namespace GooglePlayGames
+{
+    using System;
+
+    /// <summary>
+    /// Reports progress for an id. The callback receives a bool result.
+    /// </summary>
+    internal delegate void ReportProgress(string id, double progress, Action<bool> callback);
+}

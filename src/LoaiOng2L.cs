@@ -1,0 +1,48 @@
+using UnityEngine;
+/// <summary>
+/// Two separate bends; two states, because turning by 180 degrees gives back the same openings.
+/// </summary>
+public class LoaiOng2L : LoaiOng
+{
+	public LoaiOng2L(bool isPha = false) : base()
+	{
+		arrSpriteName = new string [] {
+			"ong2L0",
+			"ong2L1",
+			"ong2L2",
+			"ong2L3"
+		};
+		
+		Loai_ong_nuoc = ONG_CHU_2L;
+		
+		setRandomSpriteName(isPha);
+		
+		Cua Cua_ong = new Cua();
+		CacCua b = new CacCua();
+		Cua_ong.themCua( Cua.CUA_0);
+		Cua_ong.themCua( Cua.CUA_1);
+		b.themCua(Cua_ong);
+		
+		Cua_ong = new Cua(); 
+		Cua_ong.themCua( Cua.CUA_2);
+		Cua_ong.themCua( Cua.CUA_3);
+		b.themCua(Cua_ong);
+		
+		themTrangThai(b);
+		themTfR(QUAY_0);
+		
+		Cua_ong = new Cua(); 
+		b = new CacCua();
+		Cua_ong.themCua( Cua.CUA_1);
+		Cua_ong.themCua( Cua.CUA_2);
+		b.themCua(Cua_ong);
+		
+		Cua_ong = new Cua(); 
+		Cua_ong.themCua( Cua.CUA_3);
+		Cua_ong.themCua( Cua.CUA_0);
+		b.themCua(Cua_ong);
+		
+		themTrangThai(b);
+		themTfR(QUAY_1);
+	}
+}
