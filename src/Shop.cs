@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// The gem shop panel that MoreTurn.onBuyDiamons and Complete.onOK open.
+/// </summary>
+public class Shop : MonoBehaviour {
+}
