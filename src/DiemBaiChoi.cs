@@ -55,6 +55,9 @@ public class DiemBaiChoi
 		while (listDiem.Count <= i)
 		{
 			listDiem.Add(0);
+		}
+		while (listSao.Count <= i)
+		{
 			listSao.Add(0);
 		}
 		listDiem[i] = Math.Max(listDiem[i], diem);
