@@ -30,7 +30,7 @@ namespace UnityEngine
 		static readonly MainThread mainThread = new MainThread();
 
 		public static string scene { get; private set; }
-		public static bool quit { get; internal set; }
+		public static bool quit { get; set; }
 
 		public static GameObject[] Roots
 		{
