@@ -17,7 +17,6 @@ static class Play
 	{
 		string file = Path.GetTempFileName();
 		File.WriteAllText(file, prefs);
-		PlayerPrefs.DeleteAll();
 		PlayerPrefs.Load(file);
 		File.WriteAllText(file, config);
 		Environment.SetEnvironmentVariable("REMOTE_CONFIG_FILE", file);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -20,7 +21,7 @@ public class ScoreTests
 	[Fact]
 	public void BestScoreStarsAndClassicAreKeptAcrossAFreshLoad()
 	{
-		PlayerPrefs.DeleteAll();
+		PlayerPrefs.Load(Path.GetTempFileName());
 		DiemBaiChoi.loadDiem();
 		DiemBaiChoi.capNhatDiemSao(2, 2, 50);
 		DiemBaiChoi.capNhatDiemSao(2, 1, 80);
@@ -37,7 +38,7 @@ public class ScoreTests
 	[Fact]
 	public void StarsAddUpPerEpisodeAndALostRoundOpensNothing()
 	{
-		PlayerPrefs.DeleteAll();
+		PlayerPrefs.Load(Path.GetTempFileName());
 		DiemBaiChoi.loadDiem();
 		DiemBaiChoi.capNhatDiemSao(29, 3, 10);
 		DiemBaiChoi.capNhatDiemSao(30, 2, 10);

@@ -36,10 +36,9 @@ namespace AudienceNetwork
 			});
 		}
 
-		public bool Show()
+		public void Show()
 		{
 			Console.WriteLine("ad: audience interstitial shown");
-			return true;
 		}
 	}
 
@@ -81,11 +80,10 @@ namespace AudienceNetwork
 			});
 		}
 
-		public bool Show(double y)
+		public void Show(double y)
 		{
 			shown = true;
 			Console.WriteLine("ad: audience banner shown");
-			return true;
 		}
 
 		public void Dispose()

@@ -16,7 +16,6 @@ namespace Firebase.RemoteConfig
 
 	public enum FetchFailureReason
 	{
-		Invalid,
 		Throttled,
 		Error
 	}

@@ -34,7 +34,6 @@ namespace GoogleMobileAds.Api
 
 	public class AdFailedToLoadEventArgs : EventArgs
 	{
-		public string Message { get; set; }
 	}
 
 	public class CustomNativeEventArgs : EventArgs
@@ -95,7 +94,7 @@ namespace GoogleMobileAds.Api
 			{
 				if (AdRequest.NoFill)
 				{
-					OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No fill" });
+					OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs());
 				}
 				else
 				{

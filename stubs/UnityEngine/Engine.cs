@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 
@@ -146,8 +147,7 @@ namespace UnityEngine
 					}
 				}
 			}
-			timers.Sort((a, b) => a.due.CompareTo(b.due));
-			foreach (Timer t in timers.ToArray())
+			foreach (Timer t in timers.OrderBy(t => t.due).ToArray())
 			{
 				if (t.due > now || !timers.Contains(t))
 				{

@@ -101,16 +101,12 @@ namespace UnityEngine
 			values[key] = value;
 		}
 
-		public static void DeleteAll()
-		{
-			values.Clear();
-		}
-
 		/// <summary>
-		/// Reads key=value lines; a key may hold spaces.
+		/// Replaces every value with the file's key=value lines; a key may hold spaces.
 		/// </summary>
 		public static void Load(string path)
 		{
+			values.Clear();
 			foreach (string line in File.ReadAllLines(path))
 			{
 				int i = line.IndexOf('=');

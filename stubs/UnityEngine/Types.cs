@@ -55,7 +55,6 @@ namespace UnityEngine
 
 	public struct Color
 	{
-		public float r, g, b, a;
 		public static readonly Color clear = new Color();
 	}
 

@@ -10,8 +10,7 @@ public class iTween : MonoBehaviour
 	public enum EaseType
 	{
 		easeInSine,
-		easeOutBack,
-		linear
+		easeOutBack
 	}
 
 	char property;
