@@ -10,7 +10,7 @@ namespace UnityEngine
 	{
 		internal bool awoken, started;
 
-		internal void call(string method, object value = null)
+		internal void call(string method)
 		{
 			for (Type t = GetType(); t != null; t = t.BaseType)
 			{
@@ -19,7 +19,7 @@ namespace UnityEngine
 					int n = m.GetParameters().Length;
 					if (m.Name == method && n <= 1)
 					{
-						Engine.run(() => m.Invoke(this, n == 0 ? null : new object[] { value }));
+						Engine.run(() => m.Invoke(this, new object[n]));
 						return;
 					}
 				}

@@ -204,15 +204,15 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Calls the named method, public or private, on every behaviour of this object. A method
-		/// with one parameter gets value; an object with no receiver is not an error.
+		/// with one parameter gets null; an object with no receiver is not an error.
 		/// </summary>
-		public void SendMessage(string methodName, object value = null)
+		public void SendMessage(string methodName)
 		{
 			foreach (Component c in components.ToArray())
 			{
 				if (c is MonoBehaviour b && !b.destroyed)
 				{
-					b.call(methodName, value);
+					b.call(methodName);
 				}
 			}
 		}
