@@ -57,7 +57,7 @@ public class Game : MonoBehaviour
     public EpisodeSelect episodeSelect;
     public PopupPause pause;
     private int dentaY;
-    KetQuaKiemTra kqKt;
+    KetQuaKiemTra kqKt = new KetQuaKiemTra(0, 0, 0);
 
     public static int grupId = 1;//map so 
 

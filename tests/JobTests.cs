@@ -215,7 +215,7 @@ public class JobTests
 	{
 		Play.Start(stars(15, 1) + "so_kim_cuong=150");
 		Play.Level(16);
-		Play.Run("wait 0.5", "key Down", "wait 1", "click Game onClickPause", "click PopupPause onClickConplete");
+		Play.Run("wait 0.5", "click Game onClickPause", "click PopupPause onClickConplete");
 		string done = Play.Run("click Complete onOK", "wait 0.1", "show");
 		Assert.Contains("lblKimcuong=50", done);
 		Assert.Contains("lblTitle=Level 16 Completed!", done);
