@@ -15,10 +15,12 @@ public class PopupPause : MonoBehaviour {
 	}
 
 	public void showPause(){
-		// The complete button is only switched on here, never off; Start hides it once, so after
-		// it appears it stays visible on later pauses.
+		// Each pause shows the complete button only while the condition holds; Start hides it once,
+		// on the first pause.
 		if(Game.demSoLanChoiLai>=5&&game.iBai>15){
 			btnComplete.SetActive (true);
+		}else{
+			btnComplete.SetActive (false);
 		}
 		isShow = true;
 		gameObject.SetActive (true);

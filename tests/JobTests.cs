@@ -190,7 +190,9 @@ public class JobTests
 		Play.Run("click Game onClickPause", "wait 0.1");
 		Assert.True(Play.Find<PopupPause>().btnComplete.activeSelf);
 		Assert.Contains("open: EpisodeSelect", Play.Run("click PopupPause onClickChonBai", "show"));
-		Assert.Contains("scene: MainMenu", Play.Run("click EpisodeSelect onclickBack", "key Escape", "key Escape", "wait 0.1", "show"));
+		Play.Run("click EpisodeSelect onclickCity", "click Level(Clone)#15 onClick", "wait 2.5", "click Game onClickPause", "wait 0.1");
+		Assert.False(Play.Find<PopupPause>().btnComplete.activeSelf);
+		Assert.Contains("scene: MainMenu", Play.Run("click PopupPause onClickChonBai", "click EpisodeSelect onclickBack", "key Escape", "key Escape", "wait 0.1", "show"));
 	}
 
 	[Fact]
