@@ -123,8 +123,6 @@ public class MoreTurn : MonoBehaviour {
 
 		if (result.Cancelled || !string.IsNullOrEmpty(result.Error)) {
 			game.tooltip.showText("ShareLink Error " ,5f);
-		} else if (!string.IsNullOrEmpty(result.PostId)) {
-			game.tooltip.showText("ShareLink Error " ,5f);
 		} else {
 			game.tooltip.showText(Localization.Get("Share your success and get 5 turns") ,5f);
 			game.capNhatSoLanQuay(5);
