@@ -69,9 +69,9 @@ public class Ong : VatLieu
 		_lopBam.gameObject.SetActive(false);
 	}
 	public void doiOng(){
-		// Upper bound is exclusive, so the range reaches HangSo.RANDOM_ONG_CHU_2L; the case
+		// Upper bound is exclusive, so the range reaches LoaiOng.ONG_CHU_2L; the case
 		// numbers follow the LoaiOng shape codes.
-		int so = UnityEngine.Random.Range(1,HangSo.RANDOM_ONG_CHU_2L+1);
+		int so = UnityEngine.Random.Range(1,LoaiOng.ONG_CHU_2L+1);
 		bool isPha = Loai_ong_nuoc.IsPha;
 		LoaiOng lOng;
 		switch(so){
