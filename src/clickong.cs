@@ -52,7 +52,8 @@ public class clickong : MonoBehaviour {
 	}
 
 	public void ketthuc(){
-		// The tweens are stopped before the objects are deactivated.
+		// The tweens and the pending circle are stopped before the objects are deactivated.
+		CancelInvoke("hienVongTron");
 		iTween.Stop(vongtrong);
 		iTween.Stop(tay);
 		gameObject.SetActive(false);
