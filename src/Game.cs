@@ -735,7 +735,10 @@ public class Game : MonoBehaviour
         {
             return;
         }
-        ongDangRoi.xuongGiuoi();
+        if (ongDangRoi != null)
+        {
+            ongDangRoi.xuongGiuoi();
+        }
     }
 
     public void OnPointerDown(UnityEngine.EventSystems.PointerEventData eventData)
@@ -758,7 +761,10 @@ public class Game : MonoBehaviour
         {
             return;
         }
-        ongDangRoi.dungXuongNhanh();
+        if (ongDangRoi != null)
+        {
+            ongDangRoi.dungXuongNhanh();
+        }
         Debug.Log("up");
     }
 
