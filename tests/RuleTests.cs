@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on: paths, stars, what stays after a clear, spins, gates and ads.
+/// The rules that play rests on: paths, stars, what stays after a clear, spins, gates and ads.
 /// </summary>
 public class RuleTests
 {

@@ -4,9 +4,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of DESIGN.md, through the host's scenes and commands.
+/// What the game does, one test each, through the host's scenes and commands.
 /// </summary>
-public class JobTests
+public class SceneTests
 {
 	static string stars(int levels, int each)
 	{
@@ -14,7 +14,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J01_MenuStartLogsLoadsConfigScoresSoundBannerAndSignsIn()
+	public void MenuStartLogsLoadsConfigScoresSoundBannerAndSignsIn()
 	{
 		string start = Play.Start("luu bat tat tieng=0\ndiem_cao_nhat=40", "qc_full_solanhien=3");
 		Assert.Contains("analytics: login", start);
@@ -29,7 +29,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J02_SoundTogglesInMenuAndPauseAndIsRemembered()
+	public void SoundTogglesInMenuAndPauseAndIsRemembered()
 	{
 		Play.Start();
 		Play.Run("click Mainmenu onClickSound", "click Mainmenu onClickPlayClassic", "wait 2.5", "key Escape", "wait 0.1");
@@ -42,7 +42,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J03_ClassicDropsPiecesUntilTheTopRowFillsAndKeepsTheHiScore()
+	public void ClassicDropsPiecesUntilTheTopRowFillsAndKeepsTheHiScore()
 	{
 		Game game = Play.Classic("diem_cao_nhat=4");
 		string show = Play.Run("show");
@@ -63,7 +63,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J04_LevelModeShowsStarsLocksGatesAndComingSoon()
+	public void LevelModeShowsStarsLocksGatesAndComingSoon()
 	{
 		Play.Start();
 		string city = Play.Run("click Mainmenu onClickPlayNow", "click EpisodeSelect onclickCity", "click Level(Clone)#2 onClick", "show");
@@ -77,7 +77,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J05_RoundStartLaysOutTheStageWithItsSpinsDropModeAndTitle()
+	public void RoundStartLaysOutTheStageWithItsSpinsDropModeAndTitle()
 	{
 		Play.Start(stars(1, 1) + "key_diem_cac_bai=7");
 		Game game = Play.Level(2);
@@ -92,7 +92,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J06_FallingPieceMovesTurnsAndDropsAndTheTurnCostsASpinOnLanding()
+	public void FallingPieceMovesTurnsAndDropsAndTheTurnCostsASpinOnLanding()
 	{
 		Game game = Play.Classic();
 		Assert.Contains("falling: 10 row 1 col 1", Play.Run("wait 0.5", "key Left", "wait 0.2", "show"));
@@ -106,7 +106,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J07_TappingABoardPipeShowsTheMarkerTurnsItAndChargesOneSpin()
+	public void TappingABoardPipeShowsTheMarkerTurnsItAndChargesOneSpin()
 	{
 		Play.Start();
 		Game game = Play.Level(1);
@@ -121,7 +121,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J08_BoardCheckClearsAPathScoresDropsPipesAndChecksAgain()
+	public void BoardCheckClearsAPathScoresDropsPipesAndChecksAgain()
 	{
 		Game game = Play.Classic();
 		for (int x = 0; x < 5; x++)
@@ -143,7 +143,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J09_SolvingALevelGivesStarsAndBonusSavesThemAndOffersReplayAndNext()
+	public void SolvingALevelGivesStarsAndBonusSavesThemAndOffersReplayAndNext()
 	{
 		Play.Start();
 		Play.Level(1);
@@ -160,7 +160,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J10_TutorialShowsArrowsOnStage0AndATapHintOnStage1AndSkipIsRemembered()
+	public void TutorialShowsArrowsOnStage0AndATapHintOnStage1AndSkipIsRemembered()
 	{
 		Play.Start();
 		Assert.Contains("lblTouch=Drag up", Play.Run("click Mainmenu onClickPlayClassic", "wait 3", "show"));
@@ -177,7 +177,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J11_PauseResumesReplaysChoosesGoesBackAndOffersCompleteAfterFiveReplays()
+	public void PauseResumesReplaysChoosesGoesBackAndOffersCompleteAfterFiveReplays()
 	{
 		Play.Start(stars(15, 1));
 		Play.Level(16);
@@ -196,7 +196,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J12_MoreSpinsForGemsVideoAndADailyShareAndTheShop()
+	public void MoreSpinsForGemsVideoAndADailyShareAndTheShop()
 	{
 		Play.Classic();
 		string bought = Play.Run("click Game onClickThemLuot", "click MoreTurn onBuyTurn", "show");
@@ -213,7 +213,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J13_CompletingALevelCosts100GemsOrOpensTheShop()
+	public void CompletingALevelCosts100GemsOrOpensTheShop()
 	{
 		Play.Start(stars(15, 1) + "so_kim_cuong=150");
 		Play.Level(16);
@@ -228,7 +228,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J14_FinishedLevelsReportScoresToTheLeaderboards()
+	public void FinishedLevelsReportScoresToTheLeaderboards()
 	{
 		Play.Start(stars(30, 3) + "key_diem_cac_bai=" + string.Join(",", Enumerable.Repeat(300, 30)));
 		Play.Level(1);
@@ -239,14 +239,14 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J15_ShareTheAppLinkFromTheMenu()
+	public void ShareTheAppLinkFromTheMenu()
 	{
 		Play.Start();
 		Assert.Contains("share: https://store.example/android/app", Play.Run("click Mainmenu onClickShare"));
 	}
 
 	[Fact]
-	public void J16_AdsFollowTheRemoteConfig()
+	public void AdsFollowTheRemoteConfig()
 	{
 		Play.Start("key_skip_simple=1", "qc_banner_trong=1\nqc_full_battat=1\nqc_full_chedo=1");
 		Mainmenu.showInterstitialAd("Thoat");
@@ -263,7 +263,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J17_ReportABugOpensAMailWithTheBoard()
+	public void ReportABugOpensAMailWithTheBoard()
 	{
 		Play.Start();
 		Play.Level(1);
@@ -272,7 +272,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void J18_QuitEndsTheProgram()
+	public void QuitEndsTheProgram()
 	{
 		Play.Start();
 		Assert.False(Program.Run("click Mainmenu onClickThoat"));
