@@ -11,8 +11,8 @@ public class Complete : MonoBehaviour {
 	}
 	public void showComplete(){
 		this.gameObject.SetActive(true);
-		// The cost of 100 here must match the check and charge in onOK.
-		lblMsg.text = "Complete level "+game.iBai +" by "+ 100+ " diamonds.";
+		// The cost shown here is the one onOK checks and charges.
+		lblMsg.text = "Complete level "+game.iBai +" by "+ HangSo.SO_TIEN_QUA_BAI+ " diamonds.";
 		
 	}
 	// Update is called once per frame
@@ -23,8 +23,8 @@ public class Complete : MonoBehaviour {
 		this.gameObject.SetActive(false);
 	}
 	public void onOK(){
-		if(game.kimcuong >= 100){
-			game.capnhatKimcuong(-100);
+		if(game.kimcuong >= HangSo.SO_TIEN_QUA_BAI){
+			game.capnhatKimcuong(-HangSo.SO_TIEN_QUA_BAI);
 			game.tooltip.showText("You have completed level "+game.iBai,5f);
 			// Stored index is level minus one; finishing this way records three stars and a score
 			// of 0.

@@ -30,12 +30,12 @@ public class EndGame : MonoBehaviour {
 			
 			// Levels 30 and 60 are gates: the next group needs 75 or 165 stars; 90 is the last
 			// level, so there is no next.
-			if(Game.mapId == 30 && DiemBaiChoi.tongSao(1) < 75){
-				game.tooltip.showText("You reach "+DiemBaiChoi.tongSao(1)+" stars.You need "+75+" stars to play!",5f);
+			if(Game.mapId == 30 && DiemBaiChoi.tongSao(1) < HangSo.SO_SAO_QUA_TAP1){
+				game.tooltip.showText("You reach "+DiemBaiChoi.tongSao(1)+" stars.You need "+HangSo.SO_SAO_QUA_TAP1+" stars to play!",5f);
 				return;
 			}
-			if(Game.mapId == 60 && DiemBaiChoi.tongSao(2) < 165){
-				game.tooltip.showText("You reach "+DiemBaiChoi.tongSao(2)+" stars.You need "+165+" stars to play!",5f);
+			if(Game.mapId == 60 && DiemBaiChoi.tongSao(2) < HangSo.SO_SAO_QUA_TAP2){
+				game.tooltip.showText("You reach "+DiemBaiChoi.tongSao(2)+" stars.You need "+HangSo.SO_SAO_QUA_TAP2+" stars to play!",5f);
 				return;
 			}
 			if(Game.mapId == 90){

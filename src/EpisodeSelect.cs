@@ -26,11 +26,11 @@ public class EpisodeSelect : MonoBehaviour
 	public void onclickBeach () {
 		int iStar = DiemBaiChoi.tongSao(1);
 		
-		if(iStar>=75){
+		if(iStar>=HangSo.SO_SAO_QUA_TAP1){
 			this.selecLevel.gameObject.SetActive(true);
 			this.selecLevel.setInfo(2);
 		}else{
-			string txt = "You reach " + iStar + " stars.You need " + 75 + " stars to play!";
+			string txt = "You reach " + iStar + " stars.You need " + HangSo.SO_SAO_QUA_TAP1 + " stars to play!";
 			if(this.selecLevel.mainmenu != null){
 				this.selecLevel.mainmenu.tooltip.showText(txt,5);
 			}else if(this.selecLevel.game != null){
@@ -43,12 +43,12 @@ public class EpisodeSelect : MonoBehaviour
 	/// </summary>
 	public void onclickGalaxy () {
 		int iStar = DiemBaiChoi.tongSao(2);
-		if(iStar>=165){
+		if(iStar>=HangSo.SO_SAO_QUA_TAP2){
 			this.selecLevel.gameObject.SetActive(true);
 			this.selecLevel.setInfo(3);
 		}
 		else{
-			string txt = "You reach " + iStar + " stars.You need " + 165 + " stars to play!";
+			string txt = "You reach " + iStar + " stars.You need " + HangSo.SO_SAO_QUA_TAP2 + " stars to play!";
 			if(this.selecLevel.mainmenu != null){
 				this.selecLevel.mainmenu.tooltip.showText(txt,5);
 			}else if(this.selecLevel.game != null){

@@ -11,7 +11,7 @@ public class Game : MonoBehaviour
     /// These fields are static, so they keep their values across scene reloads.
     /// </summary>
     public static int mapId, demSoLanChoiLai;
-    public int soLanQuay = 10;
+    public int soLanQuay = HangSo.SO_LAN_QUAY_BAN_DAU;
     public static bool isPause;
     public static GameObject goGame;
     private bool isOngRoi = true;//isOngRoi=true; Oang roi vao nuoc xong moi quay
@@ -476,9 +476,9 @@ public class Game : MonoBehaviour
         {
             // Each linked pipe is worth 2 points, and every 4 pipes give one spin. For example, 10
             // pipes give 20 points and 2 spins, while 3 pipes give +0.
-            diem += (SoOng * 2);
-            soLanQuay += SoOng / 4;
-            congLuotQuay(SoOng / 4);
+            diem += (SoOng * HangSo.DIEM_MOT_ONG);
+            soLanQuay += SoOng / HangSo.SO_ONG_AN_DE_THEM_LAN_QUAY;
+            congLuotQuay(SoOng / HangSo.SO_ONG_AN_DE_THEM_LAN_QUAY);
         }
         lblDiem.text = diem.ToString();
         lblSoLanQuay.text = soLanQuay.ToString();
@@ -489,43 +489,43 @@ public class Game : MonoBehaviour
     {
         // Levels rise with score, for example 1000 points gives level 6. They are recomputed after
         // every check, and the next piece falls with lv + 1.
-        if (diem >= 15000)
+        if (diem >= HangSo.LV_10)
         {
             lv = 10;
         }
-        else if (diem >= 6000)
+        else if (diem >= HangSo.LV_9)
         {
             lv = 9;
         }
-        else if (diem >= 3000)
+        else if (diem >= HangSo.LV_8)
         {
             lv = 8;
         }
-        else if (diem >= 1500)
+        else if (diem >= HangSo.LV_7)
         {
             lv = 7;
         }
-        else if (diem >= 800)
+        else if (diem >= HangSo.LV_6)
         {
             lv = 6;
         }
-        else if (diem >= 400)
+        else if (diem >= HangSo.LV_5)
         {
             lv = 5;
         }
-        else if (diem >= 200)
+        else if (diem >= HangSo.LV_4)
         {
             lv = 4;
         }
-        else if (diem >= 100)
+        else if (diem >= HangSo.LV_3)
         {
             lv = 3;
         }
-        else if (diem >= 50)
+        else if (diem >= HangSo.LV_2)
         {
             lv = 2;
         }
-        else if (diem >= 20)
+        else if (diem >= HangSo.LV_1)
         {
             lv = 1;
         }
@@ -697,7 +697,7 @@ public class Game : MonoBehaviour
         Mainmenu.showInterstitialAd("Game OVER");
         // The end bonus is 50 per star plus 2 per spin left. With 3 stars and 5 spins the score
         // goes up by 150 + 10 = 160.
-        diem = diem + kqKt.SoSao * 50 + soLanQuay * 2;
+        diem = diem + kqKt.SoSao * HangSo.DIEM_MOT_SAO + soLanQuay * HangSo.DIEM_MOT_LAN_QUAY;
         DiemBaiChoi.capNhatDiemSao(iBai - 1, kqKt.SoSao, diem);
         if (pause.gameObject.activeSelf)
         {
@@ -714,7 +714,7 @@ public class Game : MonoBehaviour
     /// </summary>
     public void onCompleteBangKimCuong()
     {
-        diem = diem + kqKt.SoSao * 50 + soLanQuay * 2;
+        diem = diem + kqKt.SoSao * HangSo.DIEM_MOT_SAO + soLanQuay * HangSo.DIEM_MOT_LAN_QUAY;
         if (pause.gameObject.activeSelf)
         {
             pause.closePause();

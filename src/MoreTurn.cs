@@ -35,8 +35,8 @@ public class MoreTurn : MonoBehaviour {
 		
 	}
 	public void onBuyTurn(){
-		if(game.kimcuong >= 5){
-			game.capnhatKimcuong(-5);
+		if(game.kimcuong >= HangSo.SO_TIEN_MUA_LUOT_QUAY){
+			game.capnhatKimcuong(-HangSo.SO_TIEN_MUA_LUOT_QUAY);
 			game.capNhatSoLanQuay(5);
 			game.tooltip.showText("You get 5 spins",5f);
 		}
