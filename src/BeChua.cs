@@ -85,22 +85,22 @@ public class BeChua : MonoBehaviour {
         // Types outside 1..6, including 0, fall back to the same class as type 1.
         switch (_loaiOng)
         {
-            case 1:
+            case LoaiOng.ONG_THANG:
                 new_Loai_Ong = new LoaiOngThang(isPha);
                 break;
-            case 2:
+            case LoaiOng.ONG_CHU_L:
                 new_Loai_Ong = new LoaiOngL(isPha);
                 break;
-            case 3:
+            case LoaiOng.ONG_CHU_T:
                 new_Loai_Ong = new LoaiOngT(isPha);
                 break;
-            case 5:
+            case LoaiOng.ONG_CHU_THAP_KHONG_THONG:
                 new_Loai_Ong = new LoaiOngChuThapKhongThong(isPha);
                 break;
-            case 4:
+            case LoaiOng.ONG_CHU_THAP_THONG:
                 new_Loai_Ong = new LoaiOngChuThapThong(isPha);
                 break;
-            case 6:
+            case LoaiOng.ONG_CHU_2L:
                 new_Loai_Ong = new LoaiOng2L(isPha);
                 break;
             default:

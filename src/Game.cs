@@ -559,7 +559,7 @@ public class Game : MonoBehaviour
                 isTouchUp = false;
                 isTouchDownt = false;
                 // The falling piece's speed argument is lv + 1, so level 0 still passes 1.
-                ongDangRoi.themOng(1, 0, lv + 1, this);
+                ongDangRoi.themOng(LoaiOng.ONG_THANG, 0, lv + 1, this);
             }
             else
             {

@@ -69,28 +69,27 @@ public class Ong : VatLieu
 		_lopBam.gameObject.SetActive(false);
 	}
 	public void doiOng(){
-		// Upper bound is exclusive, so the range reaches LoaiOng.ONG_CHU_2L; the case
-		// numbers follow the LoaiOng shape codes.
+		// Upper bound is exclusive, so the range reaches LoaiOng.ONG_CHU_2L, the last shape code.
 		int so = UnityEngine.Random.Range(1,LoaiOng.ONG_CHU_2L+1);
 		bool isPha = Loai_ong_nuoc.IsPha;
 		LoaiOng lOng;
 		switch(so){
-		case 1:
+		case LoaiOng.ONG_THANG:
 			lOng = new LoaiOngThang(isPha);
 			break;
-		case 2:
+		case LoaiOng.ONG_CHU_L:
 			lOng = new LoaiOngL(isPha);
 			break;
-		case 3:
+		case LoaiOng.ONG_CHU_T:
 			lOng = new LoaiOngT(isPha);
 			break;
-		case 5:
+		case LoaiOng.ONG_CHU_THAP_KHONG_THONG:
 			lOng = new LoaiOngChuThapKhongThong(isPha);
 			break;
-		case 4:
+		case LoaiOng.ONG_CHU_THAP_THONG:
 			lOng = new LoaiOngChuThapThong(isPha);
 			break;
-		case 6:
+		case LoaiOng.ONG_CHU_2L:
 			lOng = new LoaiOng2L(isPha);
 			break;
 		default:

@@ -66,27 +66,27 @@ public class OngNuocRoi : MonoBehaviour
 		// Any code not listed falls back to LoaiOngThang.
 		switch (_loaiOng)
 		{
-			case 1:
+			case LoaiOng.ONG_THANG:
 				loai = new LoaiOngThang(false);
 			break;
 
-			case 2:
+			case LoaiOng.ONG_CHU_L:
 				loai = new LoaiOngL(false);
 			break;
 
-			case 3:
+			case LoaiOng.ONG_CHU_T:
 				loai = new LoaiOngT(false);
 			break;
 
-			case 5:
+			case LoaiOng.ONG_CHU_THAP_KHONG_THONG:
 				loai = new LoaiOngChuThapKhongThong(false);
 			break;
 
-			case 4:
+			case LoaiOng.ONG_CHU_THAP_THONG:
 				loai = new LoaiOngChuThapThong(false);
 			break;
 
-			case 6:
+			case LoaiOng.ONG_CHU_2L:
 				loai = new LoaiOng2L(false);
 			break;
 
