@@ -271,17 +271,17 @@ public class BeChua : MonoBehaviour {
                         if (!ongThong[iRow][iRow1].isTrong())
                         {
                             // An_haiLan pieces are not removed here; phaLopBam runs instead. A
-                            // Dac_tinh of POS_2 is reset to 0, while GR_4 keeps its value and also
+                            // moss coating is reset to 0, while a rust one keeps its value and also
                             // calls doiOng.
                             if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.An_haiLan)
                             {
                                 ongThong[iRow][iRow1].Ong_nuoc.phaLopBam();
-                                if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == HangSo.POS_2)
+                                if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == loaiBam.BAM_REU)
                                 {
                                     ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh = 0;
                                     ongThong[iRow][iRow1].Ong_nuoc.xoaCongDung();
                                 }
-                                if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == HangSo.GR_4)
+                                if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == loaiBam.BAM_RI)
                                 {
                                     ongThong[iRow][iRow1].Ong_nuoc.xoaCongDung();
                                     ongThong[iRow][iRow1].Ong_nuoc.doiOng();

@@ -14,13 +14,6 @@ public class HangSo
 
 	public const int SO_SAO_QUA_TAP2 = 165;
 
-	/// <summary>
-	/// Dac_tinh of the coated pipes that break in two steps (LoaiOng.An_haiLan): moss
-	/// (loaiBam.BAM_REU) and rust (loaiBam.BAM_RI).
-	/// </summary>
-	public const int POS_2 = 2;
-	public const int GR_4 = 4;
-
 	public const int LV_1 = 20;
 	public const int LV_2 = 50;
 	public const int LV_3 = 100;

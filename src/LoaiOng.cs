@@ -146,11 +146,11 @@ public class LoaiOng
 	/// Properties 2 and 4 count here; 1 and 2 count for Khong_roi, so 2 sets both.
 	/// </summary>
 	public bool An_haiLan{
-		get{ return _dacTinh == 2|| _dacTinh == 4; 
+		get{ return _dacTinh == loaiBam.BAM_REU|| _dacTinh == loaiBam.BAM_RI; 
 		}
 	}
 	public bool Khong_roi{
-	get{ return _dacTinh == 1 || _dacTinh == 2; }
+	get{ return _dacTinh == loaiBam.BAM_KHONG_ROI || _dacTinh == loaiBam.BAM_REU; }
 }
 public int Dac_tinh{
 	get{ 

@@ -156,14 +156,14 @@ public class OChua : MonoBehaviour
 
 	/// <summary>
 	/// The first tap shows the rotate marker for 3 s and saves the current direction. Taps while it
-	/// shows turn the pipe and restart the 3 s wait. Pipes with Dac_tinh 3 ignore taps.
+	/// shows turn the pipe and restart the 3 s wait. Locked pipes (BAM_KHONG_XOAY) ignore taps.
 	/// </summary>
 	public void oChuaClick()
 	{
 
 		if(!isTrong())
 		{
-			if(_ong.Loai_ong_nuoc.Dac_tinh ==3)
+			if(_ong.Loai_ong_nuoc.Dac_tinh ==loaiBam.BAM_KHONG_XOAY)
 				return;
 			if(this._rotate.gameObject.activeSelf)
 			{
