@@ -6,20 +6,20 @@ public class CacCua
 	/// Each entry is one separate water path through the piece; a cross that does not join holds
 	/// two paths here.
 	/// </summary>
-	List<Cua> _caocua;
+	List<Cua> _cacCua;
 	public CacCua(){
-		_caocua = new List<Cua>();
+		_cacCua = new List<Cua>();
 	}
 	public void themCua(Cua cua){
-		if(_caocua == null){
-			_caocua = new List<Cua>();
+		if(_cacCua == null){
+			_cacCua = new List<Cua>();
 		}
-		_caocua.Add(cua);
+		_cacCua.Add(cua);
 	}
 	/// <summary>
 	/// Returns the live list, so callers adding to it change this state.
 	/// </summary>
 	public List<Cua> cacCua(){
-		return _caocua;
+		return _cacCua;
 	}
 }

@@ -119,22 +119,22 @@ public class LoaiOng
 	/// -1 (the count starts at 1 for that case). Equal sides always give false.
 	/// </summary>
 	public bool isCua(int iCuaRa , int iCuaVao = -1){
-		int bLong = 0;
+		int soCuaKhop = 0;
 		if(iCuaVao == iCuaRa){
 			return false;
 		}
-		List<Cua> baoKhe = Cac_cua.cacCua( );
-		for( int i = 0;  i < baoKhe.Count; i ++ ){
-			bLong = 0;
+		List<Cua> cacDuong = Cac_cua.cacCua( );
+		for( int i = 0;  i < cacDuong.Count; i ++ ){
+			soCuaKhop = 0;
 			if(iCuaVao == -1){
-				bLong = 1;
+				soCuaKhop = 1;
 			}
-			List<int> ac = baoKhe[i].Cua_Vao_Ra();
-			for( int j = 0;  j < ac.Count; j ++ ){
-				if(ac[j] == iCuaRa || ac[j] == iCuaVao){
-					bLong++;
+			List<int> cuaVaoRa = cacDuong[i].Cua_Vao_Ra();
+			for( int j = 0;  j < cuaVaoRa.Count; j ++ ){
+				if(cuaVaoRa[j] == iCuaRa || cuaVaoRa[j] == iCuaVao){
+					soCuaKhop++;
 				}
-				if(bLong >= 2){
+				if(soCuaKhop >= 2){
 					return true;
 				}
 			}

@@ -18,17 +18,17 @@ public class LoaiOngChuThapKhongThong : LoaiOng
 		setRandomSpriteName(isPha);
 		
 		Cua Cua_ong = new Cua();
-		CacCua b = new CacCua();
+		CacCua cacCua = new CacCua();
 		Cua_ong.themCua( Cua.CUA_0);
 		Cua_ong.themCua( Cua.CUA_2);
-		b.themCua(Cua_ong);
+		cacCua.themCua(Cua_ong);
 		
 		Cua_ong = new Cua(); 
 		Cua_ong.themCua( Cua.CUA_1);
 		Cua_ong.themCua( Cua.CUA_3);
-		b.themCua(Cua_ong);
+		cacCua.themCua(Cua_ong);
 		
-		themTrangThai(b);
+		themTrangThai(cacCua);
 		themTfR(QUAY_0);
 	}
 }

@@ -16,33 +16,33 @@ public class LoaiOngL : LoaiOng
 		Loai_ong_nuoc = ONG_CHU_L;
 		
 		setRandomSpriteName(isPha);
-		CacCua Cuaa = new CacCua();
+		CacCua cacCua = new CacCua();
 		Cua Cua_ong = new Cua();
 		Cua_ong.themCua( Cua.CUA_0);
 		Cua_ong.themCua( Cua.CUA_1);
-		Cuaa.themCua(Cua_ong);
-		themTrangThai(Cuaa);
+		cacCua.themCua(Cua_ong);
+		themTrangThai(cacCua);
 		themTfR(QUAY_0);
-		Cuaa = new CacCua();
+		cacCua = new CacCua();
 		Cua_ong = new Cua();
 		Cua_ong.themCua( Cua.CUA_1);
 		Cua_ong.themCua( Cua.CUA_2);
-		Cuaa.themCua(Cua_ong);
-		themTrangThai(Cuaa);
+		cacCua.themCua(Cua_ong);
+		themTrangThai(cacCua);
 		themTfR(QUAY_1);
-		Cuaa = new CacCua();
+		cacCua = new CacCua();
 		Cua_ong = new Cua();
 		Cua_ong.themCua( Cua.CUA_2);
 		Cua_ong.themCua( Cua.CUA_3);
-		Cuaa.themCua(Cua_ong);
-		themTrangThai(Cuaa);
+		cacCua.themCua(Cua_ong);
+		themTrangThai(cacCua);
 		themTfR(QUAY_2);
-		Cuaa = new CacCua();
+		cacCua = new CacCua();
 		Cua_ong = new Cua();
 		Cua_ong.themCua( Cua.CUA_3);
 		Cua_ong.themCua( Cua.CUA_0);
-		Cuaa.themCua(Cua_ong);
-		themTrangThai(Cuaa);
+		cacCua.themCua(Cua_ong);
+		themTrangThai(cacCua);
 		themTfR(QUAY_3);
 	}
 }

@@ -20,38 +20,38 @@ public class LoaiOngT : LoaiOng
 		
 
 		setRandomSpriteName(isPha);
-		CacCua Cuaa = new CacCua();
+		CacCua cacCua = new CacCua();
 		Cua Cua_ong = new Cua();
 		Cua_ong.themCua( Cua.CUA_1);
 		Cua_ong.themCua( Cua.CUA_2);
 		Cua_ong.themCua( Cua.CUA_3);
-		Cuaa.themCua(Cua_ong);
-		themTrangThai(Cuaa);
+		cacCua.themCua(Cua_ong);
+		themTrangThai(cacCua);
 		themTfR(QUAY_0);
 		Cua_ong = new Cua();
-		Cuaa = new CacCua();
+		cacCua = new CacCua();
 		Cua_ong.themCua( Cua.CUA_0);
 		Cua_ong.themCua( Cua.CUA_2);
 		Cua_ong.themCua( Cua.CUA_3);
 		
-		Cuaa.themCua(Cua_ong);
-		themTrangThai(Cuaa);
+		cacCua.themCua(Cua_ong);
+		themTrangThai(cacCua);
 		themTfR(QUAY_1);
 		Cua_ong = new Cua();
-		Cuaa = new CacCua();
+		cacCua = new CacCua();
 		Cua_ong.themCua( Cua.CUA_0);
 		Cua_ong.themCua( Cua.CUA_1);
 		Cua_ong.themCua( Cua.CUA_3);
-		Cuaa.themCua(Cua_ong);
-		themTrangThai(Cuaa);
+		cacCua.themCua(Cua_ong);
+		themTrangThai(cacCua);
 		themTfR(QUAY_2);
 		Cua_ong = new Cua();
-		Cuaa = new CacCua();
+		cacCua = new CacCua();
 		Cua_ong.themCua( Cua.CUA_0);
 		Cua_ong.themCua( Cua.CUA_1);
 		Cua_ong.themCua( Cua.CUA_2);
-		Cuaa.themCua(Cua_ong);
-		themTrangThai(Cuaa);
+		cacCua.themCua(Cua_ong);
+		themTrangThai(cacCua);
 		themTfR(QUAY_3);
 	}
 }
