@@ -36,28 +36,28 @@ public class BeChua : MonoBehaviour {
     {
         for (int iRow = 0; iRow < CHIEU_CAO; iRow++)
         {
-            for (int iRow1 = 0; iRow1 < CHIEU_RONG; iRow1++)
+            for (int iCol = 0; iCol < CHIEU_RONG; iCol++)
             {
-                listOchua[iRow][iRow1].xoaOng(false);
+                listOchua[iRow][iCol].xoaOng(false);
             }
         }
     }
     void taoCacOChua()
     {
         listOchua = new List<List<OChua>>();
-        OChua newObj1;
+        OChua oChua;
         for (int iRow = 0; iRow < CHIEU_CAO; iRow++)
         {
             List<OChua> listRow = new List<OChua>();
-            for (int iRow1 = 0; iRow1 < CHIEU_RONG; iRow1++)
+            for (int iCol = 0; iCol < CHIEU_RONG; iCol++)
             {
 
-                newObj1 = NGUITools.AddChild(this.gameObject, prefOchua).GetComponent<OChua>();
-                newObj1._game = _game;
-                newObj1.name = "ochua  " + iRow + "-" + iRow1;
-                newObj1.setXY(iRow1, iRow);
-                beChua.AddChild(newObj1.gameObject.transform);
-                listRow.Add(newObj1);
+                oChua = NGUITools.AddChild(this.gameObject, prefOchua).GetComponent<OChua>();
+                oChua._game = _game;
+                oChua.name = "ochua  " + iRow + "-" + iCol;
+                oChua.setXY(iCol, iRow);
+                beChua.AddChild(oChua.gameObject.transform);
+                listRow.Add(oChua);
             }
             listOchua.Add(listRow);
         }
@@ -130,15 +130,15 @@ public class BeChua : MonoBehaviour {
         int nongthong = 0;
         List<List<OChua>> ongThong = TimDuongOng.Tim(listOchua);
 
-        string strong = string.Empty;
+        string strOngThong = string.Empty;
         int nongdc = 0;
         for (int iong = 0; iong < ongThong.Count; iong++)
         {
             nongdc += ongThong[iong].Count;
-            strong=string.Empty;
+            strOngThong=string.Empty;
             for (int i2 = 0; i2 < ongThong[iong].Count; i2++)
             {
-                strong += ongThong[iong][i2].toaDo()+",";
+                strOngThong += ongThong[iong][i2].toaDo()+",";
                 for (int i3 = 0; i3 < listcanPha.Count; i3++)
                 {
                     // Null entries in listcanPha are skipped, and An_haiLan pieces are not counted
@@ -149,13 +149,13 @@ public class BeChua : MonoBehaviour {
                     }
                 }
             }
-            Debug.Log(strong);
+            Debug.Log(strOngThong);
         }
         // Both snapshots are taken before the paths are removed, so strMapOng records the board as
-        // it stood. strong holds only the last path's coordinates by this point.
+        // it stood. strOngThong holds only the last path's coordinates by this point.
         if (ongThong.Count > 0)
         {
-            _game.strOngThong = strong;
+            _game.strOngThong = strOngThong;
             _game.strMapOng = inCacOngTrongMap();
         }
         // Clearing must come after the counting above, which reads Ong_nuoc on path cells. It must
@@ -208,9 +208,9 @@ public class BeChua : MonoBehaviour {
     /// The game ends as soon as any cell in the top row holds a piece.
     /// </summary>
     public bool isGameOver(){
-        for (int iRow = 0; iRow < CHIEU_RONG; iRow++)
+        for (int iCol = 0; iCol < CHIEU_RONG; iCol++)
         {
-            if (!listOchua[0][iRow].isTrong())
+            if (!listOchua[0][iCol].isTrong())
             {
                 return true;
             }
@@ -225,12 +225,12 @@ public class BeChua : MonoBehaviour {
         // each piece drops onto cells already settled below it.
         for (int iRow = CHIEU_CAO - 2; iRow >= 0; iRow--)//bat dau tu hang 2 tu duoi len
         {
-            for (int iRow1 = 0; iRow1 < CHIEU_RONG; iRow1++)
+            for (int iCol = 0; iCol < CHIEU_RONG; iCol++)
             {
                 // Pieces with Khong_roi stay in place and act as a floor for those above.
-                if ((!listOchua[iRow][iRow1].isTrong()) && (!listOchua[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Khong_roi))
+                if ((!listOchua[iRow][iCol].isTrong()) && (!listOchua[iRow][iCol].Ong_nuoc.Loai_ong_nuoc.Khong_roi))
                 {
-                    nRow = soHangChuyen(iRow1, iRow);//tim so hang can chuyen
+                    nRow = soHangChuyen(iCol, iRow);//tim so hang can chuyen
                     if (nRow > 0)
                     {
                         if (nRow > nOngThongBetRat)
@@ -238,9 +238,9 @@ public class BeChua : MonoBehaviour {
                             nOngThongBetRat = nRow;
                         }
                         //chuyen cac ong nuoc can chuyen
-                        listOchua[iRow + nRow][iRow1].themOngDichuyen(listOchua[iRow][iRow1].Ong_nuoc, nRow/2);
+                        listOchua[iRow + nRow][iCol].themOngDichuyen(listOchua[iRow][iCol].Ong_nuoc, nRow/2);
 
-                        listOchua[iRow][iRow1].Ong_nuoc = null;
+                        listOchua[iRow][iCol].Ong_nuoc = null;
                     }
                 }
             }
@@ -264,33 +264,33 @@ public class BeChua : MonoBehaviour {
         return nRow;
     }
     void xoaCacOngThong(List<List<OChua>> ongThong){
-                for (int iRow = 0; iRow < ongThong.Count; iRow++)
+                for (int iDuong = 0; iDuong < ongThong.Count; iDuong++)
                 {
-                    for (int iRow1 = 0; iRow1 < ongThong[iRow].Count; iRow1++)
+                    for (int iOChua = 0; iOChua < ongThong[iDuong].Count; iOChua++)
                     {
-                        if (!ongThong[iRow][iRow1].isTrong())
+                        if (!ongThong[iDuong][iOChua].isTrong())
                         {
                             // An_haiLan pieces are not removed here; phaLopBam runs instead. A
                             // moss coating is reset to 0, while a rust one keeps its value and also
                             // calls doiOng.
-                            if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.An_haiLan)
+                            if (ongThong[iDuong][iOChua].Ong_nuoc.Loai_ong_nuoc.An_haiLan)
                             {
-                                ongThong[iRow][iRow1].Ong_nuoc.phaLopBam();
-                                if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == loaiBam.BAM_REU)
+                                ongThong[iDuong][iOChua].Ong_nuoc.phaLopBam();
+                                if (ongThong[iDuong][iOChua].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == loaiBam.BAM_REU)
                                 {
-                                    ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh = 0;
-                                    ongThong[iRow][iRow1].Ong_nuoc.xoaCongDung();
+                                    ongThong[iDuong][iOChua].Ong_nuoc.Loai_ong_nuoc.Dac_tinh = 0;
+                                    ongThong[iDuong][iOChua].Ong_nuoc.xoaCongDung();
                                 }
-                                if (ongThong[iRow][iRow1].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == loaiBam.BAM_RI)
+                                if (ongThong[iDuong][iOChua].Ong_nuoc.Loai_ong_nuoc.Dac_tinh == loaiBam.BAM_RI)
                                 {
-                                    ongThong[iRow][iRow1].Ong_nuoc.xoaCongDung();
-                                    ongThong[iRow][iRow1].Ong_nuoc.doiOng();
+                                    ongThong[iDuong][iOChua].Ong_nuoc.xoaCongDung();
+                                    ongThong[iDuong][iOChua].Ong_nuoc.doiOng();
                                 }
                             }
                             else
                             {
                                 //apply anim giai phong
-                                ongThong[iRow][iRow1].xoaOng(true);
+                                ongThong[iDuong][iOChua].xoaOng(true);
                             }
                         }
                     }
