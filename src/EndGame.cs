@@ -9,7 +9,7 @@ public class EndGame : MonoBehaviour {
 	public UILabel lblHeightScore;
 	public UILabel lblTitle;
 	public Game game;
-	int iStart;
+	int iSao;
 	public EndGame ()
 	{
 	}
@@ -26,7 +26,7 @@ public class EndGame : MonoBehaviour {
 	}
 	public void onClickBaiSau(){
 		// Only a win (star count above zero) allows the next level.
-		if(iStart > 0){
+		if(iSao > 0){
 			
 			// Levels 30 and 60 are gates: the next group needs 75 or 165 stars; 90 is the last
 			// level, so there is no next.
@@ -46,19 +46,19 @@ public class EndGame : MonoBehaviour {
 			game.khoiTaoVanMoi();
 		}
 	}
-	public void setInfo(int id, int start,int score){
-		iStart = start;
+	public void setInfo(int id, int sao,int score){
+		iSao = sao;
 		// Best score is stored by level minus one.
 		lblHeightScore.text = DiemBaiChoi.getDiem(id-1).ToString();
 		lblScore.text = score.ToString();
-		if (start > 0){
+		if (sao > 0){
 			lblTitle.text = "Level "+id + " Completed!";
 			btnNext.SetActive(true);
 		}else {
 			lblTitle.text = "You lose!";
 			btnNext.SetActive(false);
 		}
-		switch(start){
+		switch(sao){
 		case 0:
 			start1.gameObject.SetActive(false);
 			start2.gameObject.SetActive(false);

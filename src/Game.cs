@@ -159,11 +159,11 @@ public class Game : MonoBehaviour
             }
             else
             {
-                int ioi = UnityEngine.Random.Range(0, 10);
+                int kqRandom = UnityEngine.Random.Range(0, 10);
                 // When the mode is 2 or higher it is a split: Random.Range(0, 10) gives 0..9, so a
-                // mode of 4 sends 3 draws in 10 (ioi 0..2) to the Fb banner and the rest to the
+                // mode of 4 sends 3 draws in 10 (kqRandom 0..2) to the Fb banner and the rest to the
                 // Google banner. A mode of 11 or more always picks Fb.
-                if (ioi < FirebaseRemoteConfig.GetValue("qc_banner_chedo").LongValue - 1)
+                if (kqRandom < FirebaseRemoteConfig.GetValue("qc_banner_chedo").LongValue - 1)
                 {
                     Mainmenu.loadBannerFb(gameObject);
                 }
@@ -287,11 +287,11 @@ public class Game : MonoBehaviour
             }
             else
             {
-                int ioi = UnityEngine.Random.Range(0, 10);
+                int kqRandom = UnityEngine.Random.Range(0, 10);
 
-                // This is the same split as the banner: a mode of 4 makes ioi < 3, so 3 in 10
+                // This is the same split as the banner: a mode of 4 makes kqRandom < 3, so 3 in 10
                 // loads go to the Fb interstitial. A mode of 11 or more always picks Fb.
-                if (ioi < FirebaseRemoteConfig.GetValue("qc_full_chedo").LongValue - 1)
+                if (kqRandom < FirebaseRemoteConfig.GetValue("qc_full_chedo").LongValue - 1)
                 {
                     Mainmenu.loadInterAdsFb(gameObject);
 

@@ -20,7 +20,7 @@ public class Level : MonoBehaviour
 		// Stars are drawn only when tongBai() covers this Id; getSao is indexed from zero, so
 		// level 1 reads entry 0.
 		if(DiemBaiChoi.tongBai()>=_id){
-			setStart(DiemBaiChoi.getSao(_id-1));
+			setSao(DiemBaiChoi.getSao(_id-1));
 		}
     }
 
@@ -57,8 +57,8 @@ public class Level : MonoBehaviour
 	/// <summary>
 	/// Values outside 0 to 3 leave the star objects unchanged.
 	/// </summary>
-	public void setStart(int iStart=0){
-		switch(iStart){
+	public void setSao(int iSao=0){
+		switch(iSao){
 			case 0:
 				goStart1.gameObject.SetActive(false);
 				goStart2.gameObject.SetActive(false);

@@ -75,9 +75,9 @@ public class OChua : MonoBehaviour
 	
 	/// <summary>
 	/// The pipe counts as in this cell at once, but the tween waits 2 s and then slides it to local
-	/// y 0 over soo seconds.
+	/// y 0 over thoiGian seconds.
 	/// </summary>
-	public void themOngDichuyen(Ong ong, float soo)
+	public void themOngDichuyen(Ong ong, float thoiGian)
 	{
 		ong.transform.parent = this.transform;
 		this.Ong_nuoc = ong;
@@ -86,7 +86,7 @@ public class OChua : MonoBehaviour
 			ong.X=this.X;
 			ong.Y=this.Y;
 		}
-		iTween.MoveTo(ong.gameObject,iTween.Hash("y",0,"time",soo,"delay",2f,"islocal",true,"oncomplete","capnhap"));
+		iTween.MoveTo(ong.gameObject,iTween.Hash("y",0,"time",thoiGian,"delay",2f,"islocal",true,"oncomplete","capnhap"));
 
 	}
 
