@@ -73,7 +73,7 @@ public class BeChua : MonoBehaviour {
     public Ong taoOng(ThongTinOngNuoc ttOng)
     {
         // Only PhaiAn == 1 sets isPha; every other value clears it.
-        return taoOng(ttOng.X, ttOng.Y, ttOng.LoaiOng, ttOng.Huong, ttOng.DacTinh, ttOng.PhaiAn == 1 ? true : false);
+        return taoOng(ttOng.X, ttOng.Y, ttOng.LoaiOng, ttOng.Huong, ttOng.DacTinh, ttOng.PhaiAn == 1);
     }
     public Ong taoOng(int _x, int _y, int _loaiOng, int _huong, int dacTinh = 0, bool isPha = false)
     {
@@ -169,9 +169,8 @@ public class BeChua : MonoBehaviour {
         // 2. An empty board adds the third.
         if ((ongThong.Count > 0) && (listcanPha.Count > 0))
         {
-            int nPhaPhaiAn = 0;
             //lay cac o can phai xoa, neu = duong ong thi sao++
-            nPhaPhaiAn = listcanPha.Count;
+            int nPhaPhaiAn = listcanPha.Count;
             if (nPhaXot == nPhaPhaiAn)
             {
                 nSao++;

@@ -627,12 +627,10 @@ public class Game : MonoBehaviour
         }
         if (kqKt.SoOng > 0 && kqKt.SoSao == 0)
         {
-            // The right side is computed in int and only then stored as a float, so SoRoi 5 waits
-            // 4.0 s, not 4.5.
-            float _time = kqKt.SoRoi / 2 + 2;
-            // This check calls itself again after the drops finish. The loop stops once a check
-            // finds no pipes or finds stars.
-            Invoke("kiemTraBe", _time);
+            // The delay is computed in int and only then passed as a float, so SoRoi 5 waits 4.0 s,
+            // not 4.5. This check calls itself again after the drops finish. The loop stops once a
+            // check finds no pipes or finds stars.
+            Invoke("kiemTraBe", kqKt.SoRoi / 2 + 2);
         }
 
     }

@@ -292,8 +292,7 @@ public class Mainmenu : MonoBehaviour
 		if (isShowAdsEndGame || isShowAdsFbEndGame) {
 			return;
 		}
-		string addInterId = string.Empty;
-		addInterId = FirebaseRemoteConfig.GetValue("qc_admod_full").StringValue;
+		string addInterId = FirebaseRemoteConfig.GetValue("qc_admod_full").StringValue;
 		interstitial=new GoogleMobileAds.Api.InterstitialAd(addInterId);
 		interstitial.LoadAd(new AdRequest.Builder().Build());
 		interstitial.OnAdLoaded += HandleInterAdLoaded;
@@ -349,9 +348,7 @@ public class Mainmenu : MonoBehaviour
 	}
 
 	public static void loadInterAdsFb(GameObject go){
-		string addInterId = string.Empty;
-
-		addInterId = "YOUR_FB_INTERSTITIAL_PLACEMENT_ID";//fb		
+		string addInterId = "YOUR_FB_INTERSTITIAL_PLACEMENT_ID";//fb		
 		// Same guard as loadInterAds, so neither network loads while an ad is held.
 		if (isShowAdsEndGame || isShowAdsFbEndGame) {
 			return;
@@ -389,8 +386,7 @@ public class Mainmenu : MonoBehaviour
 			bannerView.Hide ();		
 		}
 
-		string addBanner=string.Empty;
-		addBanner = "YOUR_FB_BANNER_PLACEMENT_ID";//fb
+		string addBanner = "YOUR_FB_BANNER_PLACEMENT_ID";//fb
 		if (adView != null) {
 			adView.Dispose ();
 		}
