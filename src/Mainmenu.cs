@@ -229,7 +229,7 @@ public class Mainmenu : MonoBehaviour
 		}
 	}
     /// <summary>
-    /// admod
+    /// AdMob
     /// </summary>
     public static void RequestNativeExpressAdViewAdmod()
     {
@@ -251,7 +251,7 @@ public class Mainmenu : MonoBehaviour
 	{
 	}
 	/// <summary>
-	/// admod
+	/// AdMob
 	/// </summary>
 	public static void RequestRewardBasedVideo()
 	{
@@ -265,7 +265,7 @@ public class Mainmenu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// admod
+	/// AdMob
 	/// </summary>
 	public static void RequestBanner(GoogleMobileAds.Api.AdSize size,bool isTop)
 	{		
@@ -285,7 +285,7 @@ public class Mainmenu : MonoBehaviour
 		bannerView.LoadAd(request);	
 	}
 	/// <summary>
-	/// admod
+	/// AdMob
 	/// </summary>
 	public static void loadInterAds(){		
 		// At most one full-screen ad is held at a time, from either network.

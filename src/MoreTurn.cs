@@ -69,7 +69,7 @@ public class MoreTurn : MonoBehaviour {
 	public void onWatchAsd(){
 		StartCoroutine(ShowAdWhenReady());
 	}
-   // face book
+   // Facebook
 
 	public void onShareFb (){
 		// Once per day, by day of year. The second test lets a share stored on day 365 or later
