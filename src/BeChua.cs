@@ -127,7 +127,7 @@ public class BeChua : MonoBehaviour {
     {
         int nPhaXot=0;
         int nSao = 0;
-        int nongthong = 0;
+        int nRoi = 0;
         List<List<OChua>> ongThong = TimDuongOng.Tim(listOchua);
 
         string strOngThong = string.Empty;
@@ -162,7 +162,7 @@ public class BeChua : MonoBehaviour {
         // also come before capNhatBe, so pieces can fall into the freed cells.
         xoaCacOngThong(ongThong);
         if(ongThong.Count>0)
-            nongthong=capNhatBe();
+            nRoi=capNhatBe();
         // Stars are awarded only when at least one path cleared and listcanPha is not empty;
         // otherwise the result carries 0. Example: two listcanPha pieces both counted on cleared
         // paths give 1 star. If three pieces remain after the drop and none has IsPha, that makes
@@ -200,7 +200,7 @@ public class BeChua : MonoBehaviour {
             }
             Debug.Log("sao = " + nSao);
         }
-        return new KetQuaKiemTra(nongdc,nSao, nongthong);
+        return new KetQuaKiemTra(nongdc,nSao, nRoi);
     }
     
     /// <summary>
@@ -219,7 +219,7 @@ public class BeChua : MonoBehaviour {
     private int capNhatBe()
     {
         int nRow = 0;
-        int nOngThongBetRat = 0;
+        int nRowMax = 0;
         // Starts one row above the bottom because the bottom row cannot fall. It goes upward so
         // each piece drops onto cells already settled below it.
         for (int iRow = CHIEU_CAO - 2; iRow >= 0; iRow--)//bat dau tu hang 2 tu duoi len
@@ -232,9 +232,9 @@ public class BeChua : MonoBehaviour {
                     nRow = soHangChuyen(iCol, iRow);//tim so hang can chuyen
                     if (nRow > 0)
                     {
-                        if (nRow > nOngThongBetRat)
+                        if (nRow > nRowMax)
                         {
-                            nOngThongBetRat = nRow;
+                            nRowMax = nRow;
                         }
                         //chuyen cac ong nuoc can chuyen
                         listOchua[iRow + nRow][iCol].themOngDichuyen(listOchua[iRow][iCol].Ong_nuoc, nRow/2);
@@ -245,7 +245,7 @@ public class BeChua : MonoBehaviour {
             }
         }
         // Returns the longest drop of this pass, or 0 when nothing moved.
-        return nOngThongBetRat;
+        return nRowMax;
     }
 
     /// <summary>

@@ -233,7 +233,7 @@ public class Game : MonoBehaviour
 
     Transform taoOngBatKy()
     {
-        LoaiOng ogg;
+        LoaiOng loaiOng;
         GameObject go = NGUITools.AddChild(gameObject, prefOng);
         go.transform.position = new Vector3(0, 1f, 0);
 
@@ -242,34 +242,34 @@ public class Game : MonoBehaviour
         int kqRandom = UnityEngine.Random.Range(1, HangSo.RANDOM_ONG_CHU_2L + 1);
         if (kqRandom <= HangSo.RANDOM_ONG_THANG)
         {
-            ogg = new LoaiOngThang(false);
+            loaiOng = new LoaiOngThang(false);
         }
         else if (kqRandom <= HangSo.RANDOM_ONG_CHU_L)
         {
-            ogg = new LoaiOngL(false);
+            loaiOng = new LoaiOngL(false);
         }
         else if (kqRandom <= HangSo.RANDOM_ONG_CHU_T)
         {
-            ogg = new LoaiOngT(false);
+            loaiOng = new LoaiOngT(false);
         }
         else if (kqRandom <= HangSo.RANDOM_ONG_CHU_THAP_THONG)
         {
-            ogg = new LoaiOngChuThapThong(false);
+            loaiOng = new LoaiOngChuThapThong(false);
         }
         else if (kqRandom <= HangSo.RANDOM_ONG_CHU_THAP_KHONG_THONG)
         {
-            ogg = new LoaiOngChuThapKhongThong(false);
+            loaiOng = new LoaiOngChuThapKhongThong(false);
         }
         else if (kqRandom <= HangSo.RANDOM_ONG_CHU_2L)
         {
-            ogg = new LoaiOng2L(false);
+            loaiOng = new LoaiOng2L(false);
         }
         else
         {
-            ogg = new LoaiOngThang(false);
+            loaiOng = new LoaiOngThang(false);
         }
-        ogg.setRandomHuong();
-        go.GetComponent<Ong>().Loai_ong_nuoc = ogg;
+        loaiOng.setRandomHuong();
+        go.GetComponent<Ong>().Loai_ong_nuoc = loaiOng;
         return go.transform;
     }
 
