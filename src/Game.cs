@@ -161,8 +161,8 @@ public class Game : MonoBehaviour
             {
                 int kqRandom = UnityEngine.Random.Range(0, 10);
                 // When the mode is 2 or higher it is a split: Random.Range(0, 10) gives 0..9, so a
-                // mode of 4 sends 3 draws in 10 (kqRandom 0..2) to the Fb banner and the rest to the
-                // Google banner. A mode of 11 or more always picks Fb.
+                // mode of 4 sends 3 draws in 10 (kqRandom 0..2) to the Fb banner and the rest to
+                // the Google banner. A mode of 11 or more always picks Fb.
                 if (kqRandom < FirebaseRemoteConfig.GetValue("qc_banner_chedo").LongValue - 1)
                 {
                     Mainmenu.loadBannerFb(gameObject);
